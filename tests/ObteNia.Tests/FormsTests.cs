@@ -1,0 +1,24 @@
+using Xamarin.Forms;
+using Xunit;
+
+namespace ObteNia.Tests
+{
+    // Application.Current and Device.PlatformServices are static, so every Forms test stays here.
+    public class FormsTests
+    {
+        [Fact]
+        public void AttackShowsTheSumAndAStragglerDie()
+        {
+            FormsHost.Program.Init();
+            Page page = new App().MainPage;
+            Assert.Null(page.FindByName<Editor>("stragglerkDice").Text);
+
+            for (int tap = 0; tap < 100; tap++)
+            {
+                Assert.True(FormsHost.Program.Tap(page, "Attack"));
+                Assert.InRange(int.Parse(page.FindByName<Editor>("attackDice").Text), 2, 12);
+                Assert.InRange(int.Parse(page.FindByName<Editor>("stragglerkDice").Text), 1, 6);
+            }
+        }
+    }
+}
