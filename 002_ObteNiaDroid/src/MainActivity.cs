@@ -162,7 +162,7 @@ namespace ObteNia.Droid
                 mp1.Release();
                 mp1 = null;
             }
-            int Result = rndMedia.Next(1, 3);
+            int Result = rndMedia.Next(1, 4);
             if (Result == 1)
             {
                 mp1 = MediaPlayer.Create(this, Resource.Raw.fallowfield);
@@ -202,7 +202,7 @@ namespace ObteNia.Droid
                 mp2.Release();
                 mp2 = null;
             }
-            int Result = rndMedia.Next(1, 4);
+            int Result = rndMedia.Next(1, 5);
             if (Result == 1)
             {
                 mp2 = MediaPlayer.Create(this, Resource.Raw.dicetray);
@@ -258,7 +258,7 @@ namespace ObteNia.Droid
                 mp3.Release();
                 mp3 = null;
             }
-            int Result = rndMedia.Next(1, 4);
+            int Result = rndMedia.Next(1, 5);
             if (Result == 1)
             {
                 mp3 = MediaPlayer.Create(this, Resource.Raw.dicetray);
