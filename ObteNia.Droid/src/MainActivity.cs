@@ -113,7 +113,7 @@ namespace ObteNia.Droid
             {
                 roundDirection = "⇑";
             }
-            txtRoundingDirection.Text = roundDirection.ToString();
+            txtRoundingDirection.Text = roundDirection;
 
             //Stragglers begin firing
 
@@ -126,7 +126,7 @@ namespace ObteNia.Droid
             // The two dice are joined as digits, not added: a 3 and a 5 give 35. The result is
             // always between 11 and 66, and each digit is only 1 to 6.
             totalMoral = Int32.Parse(moralDice1.ToString() + moralDice2.ToString());
-            txtMoral.Text = (totalMoral).ToString();
+            txtMoral.Text = totalMoral.ToString();
 
             //Leader wound
             leaderDice1 = rnd.Next(1, 7);
@@ -147,7 +147,7 @@ namespace ObteNia.Droid
                 leaderResult = "Wounded!";
             }
             txtLeader.Text = totalLeader.ToString();
-            txtLeaderResult.Text = leaderResult.ToString();
+            txtLeaderResult.Text = leaderResult;
        }
 
         private void RandomAttackSound()
@@ -246,7 +246,7 @@ namespace ObteNia.Droid
                 glResult = "3 Guns";
             }
             txtgl.Text = gDice.ToString();
-            txtglresult.Text = glResult.ToString();
+            txtglresult.Text = glResult;
         }
         private void RandomDiceSoundGL()
         {
