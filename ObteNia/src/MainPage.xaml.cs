@@ -10,7 +10,6 @@ namespace ObteNia
 	{
         int attackDice1;
         int attackDice2;
-        int stragglerDice;
         int totalAttack;
     
 
@@ -32,8 +31,7 @@ namespace ObteNia
             // The box shows the sum, 2 to 12; dice 4 and 5 give 9.
             attackDice.Text = totalAttack.ToString();
 
-            stragglerDice = rng.Next(1, 7);
-            stragglerkDice.Text = stragglerDice.ToString();
+            stragglerDice.Text = rng.Next(1, 7).ToString();
          
 
         }

@@ -11,13 +11,13 @@ namespace ObteNia.Tests
         {
             FormsHost.Program.Init();
             Page page = new App().MainPage;
-            Assert.Null(page.FindByName<Editor>("stragglerkDice").Text);
+            Assert.Null(page.FindByName<Editor>("stragglerDice").Text);
 
             for (int tap = 0; tap < 100; tap++)
             {
                 Assert.True(FormsHost.Program.Tap(page, "Attack"));
                 Assert.InRange(int.Parse(page.FindByName<Editor>("attackDice").Text), 2, 12);
-                Assert.InRange(int.Parse(page.FindByName<Editor>("stragglerkDice").Text), 1, 6);
+                Assert.InRange(int.Parse(page.FindByName<Editor>("stragglerDice").Text), 1, 6);
             }
         }
     }
